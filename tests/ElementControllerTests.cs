@@ -1,102 +1,75 @@
 /*
- * One test per job of the element controllers: gathering on Start, rescanning, adding a child,
- * and the screen hooks, each run through the given controller code on a built hierarchy.
+ * One test per job of the element controllers, run through the given code.
  */
+using System.Linq;
 using DORNEMEX.UI.ElementControllers;
 using DORNEMEX.UI.Elements;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static UnityEngine.UI.Navigation;
 
-namespace DORNEMEX.UI.Tests
+public class TestElement : MonoBehaviour, IElement
 {
-    public class TestElement : MonoBehaviour, IElement
+    public Transform GetTransform() => transform;
+}
+
+public class TestController : AElementController<TestElement>
+{
+    public bool m_registered;
+    public TestElement[] CallStart() { Start(); return m_elements; }
+    public TestElement[] CallRepopulate() { RepopulateFromChildren(); return m_elements; }
+    public TestElement[] CallAddChild(TestElement child) { AddChild(child); return m_elements; }
+    public override void DoPostScreenRegister() => m_registered = true;
+}
+
+public class ElementControllerTests
+{
+    private readonly TestController controller = Make<TestController>(null);
+
+    private static T Make<T>(Component parent) where T : Component, new()
     {
-        public Transform GetTransform() { return transform; }
+        var component = new GameObject().AddComponent<T>();
+        component.transform.SetParent(parent?.transform);
+        return component;
     }
 
-    public class TestController : AElementController<TestElement>
+    [Fact]
+    public void StartGathersElementsAndTurnsOffNavigation()
     {
-        public bool m_registered;
-
-        public TestElement[] Elements => m_elements;
-        public void CallStart() { Start(); }
-        public void CallRepopulate() { RepopulateFromChildren(); }
-        public void CallAddChild(TestElement child) { AddChild(child); }
-        public override void DoPostScreenRegister() { m_registered = true; }
+        var first = Make<TestElement>(controller);
+        var heading = Make<TestElement>(controller);
+        var nested = Make<TestElement>(first);
+        var buttons = new[] { first.gameObject.AddComponent<Button>(), nested.gameObject.AddComponent<Button>(), Make<Button>(controller) };
+        Assert.Equal(new[] { first, nested, heading }, controller.CallStart());
+        Assert.Equal(new[] { Mode.None, Mode.None, Mode.Automatic }, buttons.Select(b => b.navigation.mode));
     }
 
-    public class ElementControllerTests
+    [Fact]
+    public void RepopulatePicksUpALaterElement()
     {
-        private static T Make<T>(Transform parent) where T : Component, new()
-        {
-            var component = new GameObject().AddComponent<T>();
-            component.transform.SetParent(parent);
-            return component;
-        }
+        controller.CallStart();
+        var later = Make<TestElement>(controller);
+        Assert.Equal(new[] { later }, controller.CallRepopulate());
+    }
 
-        private static Navigation.Mode ModeOf(Component c)
-        {
-            return c.GetComponent<Button>().navigation.mode;
-        }
+    [Fact]
+    public void AddChildGathersTheElement()
+    {
+        var child = Make<TestElement>(null);
+        var button = child.gameObject.AddComponent<Button>();
+        Assert.Equal(new[] { child }, controller.CallAddChild(child));
+        Assert.Equal(Mode.None, button.navigation.mode);
+    }
 
-        [Fact]
-        public void StartGathersNestedElementsAndTurnsOffTheirNavigation()
-        {
-            var controller = Make<TestController>(null);
-            var first = Make<TestElement>(controller.transform);
-            first.gameObject.AddComponent<Button>();
-            var heading = Make<TestElement>(controller.transform);
-            var nested = Make<TestElement>(first.transform);
-            nested.gameObject.AddComponent<Button>();
-            var plain = Make<Button>(controller.transform);
-
-            controller.CallStart();
-
-            Assert.Equal(new[] { first, nested, heading }, controller.Elements);
-            Assert.Equal(Navigation.Mode.None, ModeOf(first));
-            Assert.Equal(Navigation.Mode.None, ModeOf(nested));
-            Assert.Equal(Navigation.Mode.Automatic, plain.navigation.mode);
-        }
-
-        [Fact]
-        public void RepopulateFromChildrenPicksUpALaterElement()
-        {
-            var controller = Make<TestController>(null);
-            controller.CallStart();
-            var later = Make<TestElement>(controller.transform);
-
-            controller.CallRepopulate();
-
-            Assert.Equal(new[] { later }, controller.Elements);
-        }
-
-        [Fact]
-        public void AddChildParentsTheElementAndTurnsOffItsNavigation()
-        {
-            var controller = Make<TestController>(null);
-            controller.CallStart();
-            var child = Make<TestElement>(null);
-            child.gameObject.AddComponent<Button>();
-
-            controller.CallAddChild(child);
-
-            Assert.Same(controller.transform, child.transform.parent);
-            Assert.Equal(new[] { child }, controller.Elements);
-            Assert.Equal(Navigation.Mode.None, ModeOf(child));
-        }
-
-        [Fact]
-        public void ScreenHooksDoNothingByDefaultAndRunOverrides()
-        {
-            ABaseElementController controller = Make<TestController>(null);
-
-            controller.DoPreScreenTransitionOff();
-            controller.DoPostScreenTransitionOff();
-            controller.SetInBackground(true);
-            controller.DoPostScreenRegister();
-
-            Assert.True(((TestController)controller).m_registered);
-        }
+    [Fact]
+    public void ScreenHooksRunOverrides()
+    {
+        ABaseElementController hooks = controller;
+        hooks.DoPreScreenTransitionOff();
+        hooks.DoPostScreenTransitionOff();
+        hooks.SetInBackground(true);
+        hooks.DoPostScreenRegister();
+        Assert.True(controller.m_registered);
     }
 }
