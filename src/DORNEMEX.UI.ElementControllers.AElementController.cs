@@ -25,11 +25,10 @@ namespace DORNEMEX.UI.ElementControllers
                 {
                     // Navigation is a struct, so a fresh value is built and assigned whole;
                     // changing a field of btn.navigation would only alter a copy.
-                    var newNav = new Navigation
+                    btn.navigation = new Navigation
                     {
                         mode = Navigation.Mode.None
                     };
-                    btn.navigation = newNav;
                 }
             }
         }
